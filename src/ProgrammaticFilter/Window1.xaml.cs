@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Data;
-using Telerik.Windows.Controls.GridView;
 using Microsoft.Win32;
 
 
@@ -41,10 +40,10 @@ namespace ProgrammaticFilter
         private void filterButton_Click(object sender, RoutedEventArgs e)
         {
             CompositeFilterDescription composite = (CompositeFilterDescription)RadGridView1.FilterDescription;
-            FieldFilterDescription subject = (FieldFilterDescription)composite.FilterDescriptions[0];
-            subject.Values.Add("Cats are cool");
-            FieldFilterDescription senderFilter = (FieldFilterDescription)composite.FilterDescriptions[1];
-            senderFilter.Values.Add("jerry@cartoons.example");
+            StringContainsFilterDescription subject = (StringContainsFilterDescription)composite.FilterDescriptions[1];
+            subject.FilterValue = "Cats are cool";
+            StringContainsFilterDescription senderFilter = (StringContainsFilterDescription)composite.FilterDescriptions[0];
+            senderFilter.FilterValue = "jerry@cartoons.example";
         }
     }
 }
