@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.ComponentModel;
-using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
 
 namespace ProgrammaticFilter
