@@ -1,4 +1,3 @@
-using ProgrammaticFilter;
 using Telerik.Windows.Data;
 using Xunit;
 
