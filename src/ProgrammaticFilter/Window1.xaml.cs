@@ -40,8 +40,8 @@ namespace ProgrammaticFilter
         private void filterButton_Click(object sender, RoutedEventArgs e)
         {
             CompositeFilterDescription composite = (CompositeFilterDescription)RadGridView1.FilterDescription;
-            StringContainsFilterDescription subject = (StringContainsFilterDescription)composite.FilterDescriptions[1];
-            subject.FilterValue = "Cats are cool";
+            StringContainsFilterDescription subjectFilter = (StringContainsFilterDescription)composite.FilterDescriptions[1];
+            subjectFilter.FilterValue = "Cats are cool";
             StringContainsFilterDescription senderFilter = (StringContainsFilterDescription)composite.FilterDescriptions[0];
             senderFilter.FilterValue = "jerry@cartoons.example";
         }
